@@ -70,7 +70,7 @@ namespace file_touroku
 
                 if (Directory.Exists(t_files) == true)
                 {
-                    files_Arraylists = folder_get(t_files);
+                    files_Arraylists.AddRange(folder_get(t_files));
                 }
 
                 if (_Form1.stop_flag == false)
@@ -79,7 +79,7 @@ namespace file_touroku
                 }
             }
 
-            table_insert(files_Arraylists);
+            table_insert(files_Arraylists.Distinct().ToList());
 
             try
             {
@@ -245,6 +245,7 @@ namespace file_touroku
             {
                 elapsedTime = elapsedTime + ts.Milliseconds + "ミリ秒";
             }
+            this._Form1.Invoke(new del_mes(_Form1.mes1_kansu), elapsedTime, 2);
 
             if (_Form1.checkBox5.Checked == true)
             {
@@ -1122,8 +1123,8 @@ namespace file_touroku
                     {
                         // Dictionary.Add throws ArgumentException on a repeated key, and no try
                         // surrounds this call, so each path must occur only once in
-                        // files_Arraylists. bt_fukusu_txt and bt_fukusu_textbox drop repeated
-                        // paths before they call table_insert.
+                        // files_Arraylists. bt_fukusu_txt, bt_fukusu_textbox and d_d_start drop
+                        // repeated paths before they call table_insert.
                         file_path_and_mov_sec.Add(sp_name, full_sec);
 
                         if (!check_sec.Contains(full_sec))
@@ -1658,6 +1659,11 @@ namespace file_touroku
             catch (Exception e)
             {
                 this._Form1.Invoke(new del_mes(_Form1.mes1_kansu), e.Message + e.StackTrace, 2);
+            }
+
+            if (_Form1.checkBox5.Checked == true)
+            {
+                this._Form1.Invoke(new del_gif_anime(this._Form1.gif_anime_func));
             }
 
             this._Form1.Invoke(new del_mes(_Form1.mes1_kansu), "終わりました。", 2);
