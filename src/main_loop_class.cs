@@ -735,6 +735,7 @@ namespace file_touroku
                 // PNG data is written under the .jpg name. hash_com decodes the image by its
                 // content, not its extension.
                 bmp.Save(tmp_jpg, ImageFormat.Png);  // Pngフォーマットで保存
+                bmp.Dispose();
             }
             catch (Exception e)
             {
@@ -1605,11 +1606,11 @@ namespace file_touroku
                     {
                         foreach (string line in lines)
                         {
-                            // Stopping returns at once, before the timing and end messages are
-                            // sent.
+                            // Stopping skips the remaining folders; the timing and end messages
+                            // are still sent.
                             if (_Form1.stop_flag == false)
                             {
-                                return;
+                                break;
                             }
 
                             List<string> files_Arraylists = new List<string>();
@@ -1617,7 +1618,7 @@ namespace file_touroku
 
                             if (_Form1.stop_flag == false)
                             {
-                                return;
+                                break;
                             }
 
                             table_insert(files_Arraylists);

@@ -157,6 +157,38 @@ namespace file_touroku.Tests
         }
 
         [Fact]
+        public void stopped_batch_still_ends_and_hides_the_animation()
+        {
+            string folder1 = douga.folder("a1.mp4=a", "a2.mp4=a");
+            string folder2 = douga.folder("b1.mp4=b", "b2.mp4=b");
+            File.WriteAllLines("folder.txt", new[] { folder1, folder2 });
+            try
+            {
+                using (Form1 form = douga.form_tsukuru())
+                {
+                    form.checkBox5.Checked = true;
+                    form.textBox1.TextChanged += (s, e) =>
+                    {
+                        if (form.textBox1.Text.Contains("のハッシュを取得します。") == true)
+                        {
+                            form.stop_flag = false;
+                        }
+                    };
+                    new main_loop_class(form).batch_start();
+
+                    Assert.DoesNotContain(folder2, form.textBox1.Text);
+                    Assert.Contains("終わりました。", form.textBox1.Text);
+                    Assert.False(form.pictureBox1.Visible);
+                    Assert.True(form.end_flag);
+                }
+            }
+            finally
+            {
+                File.Delete("folder.txt");
+            }
+        }
+
+        [Fact]
         public void scanned_folders_are_recorded_once_in_folder_txt()
         {
             string folder = douga.folder();
