@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
@@ -8,17 +7,8 @@ using System.Linq;
 using System.Data;
 using System.IO;
 using System.Diagnostics;
-using System.Media;
 using System.Drawing.Imaging;
-using System.Security.Cryptography.X509Certificates;
 using System.Text.RegularExpressions;
-using System.Reflection.Emit;
-using System.Net.NetworkInformation;
-using System.Runtime.CompilerServices;
-using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.ApplicationServices;
-using System.Linq.Expressions;
-using System.Runtime.InteropServices.ComTypes;
 
 namespace file_touroku
 {
