@@ -210,8 +210,7 @@ namespace file_touroku
             var stopWatch = new Stopwatch();
             stopWatch.Start();
 
-            List<string> files_Arraylists = new List<string>();
-            files_Arraylists = folder_get(folder);
+            List<string> files_Arraylists = folder_get(folder);
 
             table_insert(files_Arraylists);
 
@@ -611,7 +610,6 @@ namespace file_touroku
                     comand = "-ss " + new_sec_str + " -i \"" + path + "\" -t " + new_sec_str + " -r 1 -f image2 tmp.jpg";
 
                     video_hash_get_ffmpeg_tp = hash_com(path, comand, 2);
-                    ulong kari0 = video_hash_get_ffmpeg_tp.Item1;
 
                     // If stop_flag turns false between frames, the frame already hashed is
                     // returned and no more are extracted.
@@ -625,16 +623,10 @@ namespace file_touroku
                     new_double = new_double / 3;
                     new_sec_str = new_double.ToString();
 
-                    new_double = full_sec;
-                    new_double = new_double / 3;
-                    new_sec_str = new_double.ToString();
-
                     comand = "-ss " + new_sec_str + " -i \"" + path + "\" -t " + new_sec_str + " -r 1 -f image2 tmp.jpg";
 
                     video_hash_get_ffmpeg_tp = hash_com(path, comand, 1);
-                    ulong kari1 = video_hash_get_ffmpeg_tp.Item1;
 
-                    ulong total = (kari0 + kari1) / 2;
                     // The tuple returned is the one from the last frame taken.
                     return video_hash_get_ffmpeg_tp;
                 }
@@ -695,9 +687,7 @@ namespace file_touroku
                     comand = "-ss " + new_sec_str + " -i \"" + path + "\" -t " + new_sec_str + " -r 1 -f image2 tmp.jpg";
 
                     video_hash_get_ffmpeg_tp = hash_com(path, comand, 2);
-                    ulong kari2 = video_hash_get_ffmpeg_tp.Item1;
 
-                    ulong total = (kari0 + kari1 + kari2) / 3;
                     return video_hash_get_ffmpeg_tp;
                 }
                 catch (Exception e)
@@ -736,8 +726,6 @@ namespace file_touroku
             Tuple<ulong, int, string> video_hash_get_wtp_tp = hash_com(movie_path);
 
             hash = video_hash_get_wtp_tp.Item1;
-            int intWidth = video_hash_get_wtp_tp.Item2;
-            string width_view = video_hash_get_wtp_tp.Item3;
             Console.WriteLine(hash);
 
             return video_hash_get_wtp_tp;
@@ -773,11 +761,6 @@ namespace file_touroku
                 p.StartInfo.RedirectStandardOutput = true;
                 p.StartInfo.RedirectStandardInput = false;
                 p.StartInfo.CreateNoWindow = true;
-
-                if (_Form1.checkBox9.Checked == true)
-                {
-                    string slash = " \"" + _Form1.textBox9.Text + "\"";
-                }
 
                 // -show_entries format=duration makes ffprobe print the container duration as a
                 // "duration=" line on stdout.
@@ -1172,7 +1155,7 @@ namespace file_touroku
                 // Only running times shared by two or more files get hashed. A file with a unique
                 // running time cannot have a duplicate, so it skips frame extraction. For example,
                 // times 300, 300 and 451 mean only the two 300-second files are hashed.
-                if (tcount > 1 && tcount > 1)
+                if (tcount > 1)
                 {
                     foreach (var item in items)
                     {
@@ -1271,7 +1254,6 @@ namespace file_touroku
                         {
                             string GetDetails_size_str = "";
 
-                            string filename = Path.GetFileName(path);
                             FileInfo fi = new FileInfo(path);
                             GetDetails_size_str = fi.Length.ToString();
 
@@ -1373,18 +1355,16 @@ namespace file_touroku
 
                 // A group is listed only if it has at least two rows. tcount stays 0 when no sort
                 // option is checked, so then no group is listed.
-                if (tcount > 1 && tcount > 1)
+                if (tcount > 1)
                 {
                     if (_Form1.radioButton25.Checked == true || _Form1.radioButton26.Checked == true)
                     {
-                        int number = 0;
                         foreach (DataRow dr in order_table)
                         {
                             if (_Form1.stop_flag == false)
                             {
                                 return;
                             }
-                            number++;
 
                             try
                             {
@@ -1603,8 +1583,7 @@ namespace file_touroku
                                 break;
                             }
 
-                            List<string> files_Arraylists = new List<string>();
-                            files_Arraylists = folder_get(line);
+                            List<string> files_Arraylists = folder_get(line);
 
                             if (_Form1.stop_flag == false)
                             {
@@ -1685,7 +1664,6 @@ namespace file_touroku
                 {
                     if (!files_Arraylists.Contains(line) && Directory.Exists(line))
                     {
-                        List<string> bt_files_Arraylists = new List<string>();
                         foreach (string bt_file in folder_get(line))
                         {
                             // Overlapping folders, one inside another, would list the same file
@@ -1771,7 +1749,6 @@ namespace file_touroku
 
                     if (!files_Arraylists.Contains(line) && Directory.Exists(line))
                     {
-                        List<string> bt_files_Arraylists = new List<string>();
                         foreach (string bt_file in folder_get(line))
                         {
                             if (!files_Arraylists.Contains(bt_file))
@@ -2059,10 +2036,6 @@ namespace file_touroku
                 p.StartInfo.RedirectStandardInput = false;
                 p.StartInfo.CreateNoWindow = true;
 
-                if (this._Form1.checkBox9.Checked == true)
-                {
-                    string slash = " \"" + this._Form1.textBox9.Text + "\"";
-                }
                 // /c runs one command and exits. dir /s /b prints the full path of every entry
                 // below path, one per line.
                 p.StartInfo.Arguments = "/c dir /s /b \"" + path + "\"";
