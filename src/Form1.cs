@@ -82,7 +82,7 @@ namespace file_touroku
             pictureBox1.Visible = true;
         }
 
-        public void gif_anime_func()
+        public void gif_anime_end()
         {
             pictureBox1.Visible = false;
         }

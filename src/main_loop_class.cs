@@ -105,7 +105,7 @@ namespace file_touroku
 
             if (_Form1.checkBox5.Checked == true)
             {
-                this._Form1.Invoke(new del_gif_anime(this._Form1.gif_anime_func));
+                this._Form1.Invoke(new del_gif_anime(this._Form1.gif_anime_end));
             }
 
             this._Form1.Invoke(new del_mes(_Form1.mes1_kansu), "終わりました。", 2);
@@ -238,7 +238,7 @@ namespace file_touroku
 
             if (_Form1.checkBox5.Checked == true)
             {
-                this._Form1.Invoke(new del_gif_anime(this._Form1.gif_anime_func));
+                this._Form1.Invoke(new del_gif_anime(this._Form1.gif_anime_end));
             }
 
             this._Form1.Invoke(new del_mes(_Form1.mes1_kansu), "終わりました。", 2);
@@ -1633,7 +1633,7 @@ namespace file_touroku
 
             if (_Form1.checkBox5.Checked == true)
             {
-                this._Form1.Invoke(new del_gif_anime(this._Form1.gif_anime_func));
+                this._Form1.Invoke(new del_gif_anime(this._Form1.gif_anime_end));
             }
 
             this._Form1.Invoke(new del_mes(_Form1.mes1_kansu), "終わりました。", 2);
@@ -1716,7 +1716,7 @@ namespace file_touroku
 
             if (_Form1.checkBox5.Checked == true)
             {
-                this._Form1.Invoke(new del_gif_anime(this._Form1.gif_anime_func));
+                this._Form1.Invoke(new del_gif_anime(this._Form1.gif_anime_end));
             }
 
             this._Form1.Invoke(new del_mes(_Form1.mes1_kansu), "終わりました。", 2);
@@ -1799,7 +1799,7 @@ namespace file_touroku
 
             if (_Form1.checkBox5.Checked == true)
             {
-                this._Form1.Invoke(new del_gif_anime(this._Form1.gif_anime_func));
+                this._Form1.Invoke(new del_gif_anime(this._Form1.gif_anime_end));
             }
 
             this._Form1.Invoke(new del_mes(_Form1.mes1_kansu), "終わりました。", 2);
@@ -1904,7 +1904,7 @@ namespace file_touroku
 
             if (_Form1.checkBox5.Checked == true)
             {
-                this._Form1.Invoke(new del_gif_anime(this._Form1.gif_anime_func));
+                this._Form1.Invoke(new del_gif_anime(this._Form1.gif_anime_end));
             }
 
             this._Form1.Invoke(new del_mes(_Form1.mes1_kansu), "終わりました。", 2);
@@ -2060,8 +2060,8 @@ namespace file_touroku
         /// <summary>
         /// These signatures must match the Form1 methods passed to Invoke.
         /// </summary>
-        private delegate void progDelegate(int del1, int del2);
-        private delegate void del_mes(string mes_del, int select);
+        private delegate void progDelegate(int value, int select);
+        private delegate void del_mes(string mes, int select);
         private delegate void del_dataGridView(DataTable dataTable);
         private delegate void del_exit();
         private delegate void del_gif_anime();

@@ -76,7 +76,7 @@ namespace file_touroku
 
             if (_Form1.checkBox5.Checked == true)
             {
-                this._Form1.Invoke(new del_gif_anime(this._Form1.gif_anime_func));
+                this._Form1.Invoke(new del_gif_anime(this._Form1.gif_anime_end));
             }
 
             this._Form1.Invoke(new del_mes(_Form1.mes1_kansu), "終わりました。", 2);
@@ -172,7 +172,7 @@ namespace file_touroku
             return files_Arraylists;
         }
 
-        private delegate void del_mes(string mes_del, int select);
+        private delegate void del_mes(string mes, int select);
         private delegate void del_gif_anime();
     }
 }

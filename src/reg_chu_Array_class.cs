@@ -31,6 +31,6 @@ namespace file_touroku
             return list;
         }
 
-        private delegate void del_mes(string mes_del, int select);
+        private delegate void del_mes(string mes, int select);
     }
 }

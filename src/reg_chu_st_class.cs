@@ -32,6 +32,6 @@ namespace file_touroku
             return kekka;
         }
 
-        private delegate void del_mes(string mes_del, int select);
+        private delegate void del_mes(string mes, int select);
     }
 }
