@@ -253,9 +253,9 @@ namespace file_touroku
                 return 0;
             }
 
-            int time_x = 0;
-            int time_y = 0;
-            int time_z = 0;
+            int time_h = 0;
+            int time_m = 0;
+            int time_s = 0;
 
             try
             {
@@ -263,42 +263,42 @@ namespace file_touroku
 
                 // Each pattern captures one field of an H:M:S string. For example, "01:23:45"
                 // gives 1*3600 + 23*60 + 45 = 5025 seconds.
-                string reg_time_x = _reg_chu_st_class.reg_chu_kan_st(time_st, "([0-9]+):[0-9]+:[0-9]+");
-                string reg_time_y = _reg_chu_st_class.reg_chu_kan_st(time_st, "[0-9]+:([0-9]+):[0-9]+");
-                string reg_time_z = _reg_chu_st_class.reg_chu_kan_st(time_st, "[0-9]+:[0-9]+:([0-9]+)");
+                string reg_time_h = _reg_chu_st_class.reg_chu_kan_st(time_st, "([0-9]+):[0-9]+:[0-9]+");
+                string reg_time_m = _reg_chu_st_class.reg_chu_kan_st(time_st, "[0-9]+:([0-9]+):[0-9]+");
+                string reg_time_s = _reg_chu_st_class.reg_chu_kan_st(time_st, "[0-9]+:[0-9]+:([0-9]+)");
 
-                time_x = int.Parse(reg_time_x);
-                if (reg_time_x.Equals("00"))
+                time_h = int.Parse(reg_time_h);
+                if (reg_time_h.Equals("00"))
                 {
-                    time_x = 0;
+                    time_h = 0;
                 }
-                if (Regex.IsMatch(reg_time_x, @"^0[123456789]$", RegexOptions.IgnoreCase))
+                if (Regex.IsMatch(reg_time_h, @"^0[123456789]$", RegexOptions.IgnoreCase))
                 {
-                    reg_time_x = Regex.Replace(reg_time_x, @"^0", "");
-                    time_x = int.Parse(reg_time_x);
+                    reg_time_h = Regex.Replace(reg_time_h, @"^0", "");
+                    time_h = int.Parse(reg_time_h);
                 }
                 // The two multiplications by 60 turn hours into seconds; for example, 2 hours
                 // becomes 7200.
-                time_x = time_x * 60;
-                time_x = time_x * 60;
+                time_h = time_h * 60;
+                time_h = time_h * 60;
 
-                time_y = int.Parse(reg_time_y);
-                if (reg_time_y.Equals("00"))
+                time_m = int.Parse(reg_time_m);
+                if (reg_time_m.Equals("00"))
                 {
-                    time_y = 0;
+                    time_m = 0;
                 }
-                if (Regex.IsMatch(reg_time_y, @"^0[123456789]$", RegexOptions.IgnoreCase))
+                if (Regex.IsMatch(reg_time_m, @"^0[123456789]$", RegexOptions.IgnoreCase))
                 {
-                    reg_time_y = Regex.Replace(reg_time_y, @"^0", "");
-                    time_y = int.Parse(reg_time_y);
+                    reg_time_m = Regex.Replace(reg_time_m, @"^0", "");
+                    time_m = int.Parse(reg_time_m);
                 }
-                time_y = time_y * 60;
+                time_m = time_m * 60;
 
-                if (reg_time_z.Equals("00"))
+                if (reg_time_s.Equals("00"))
                 {
-                    time_z = 0;
+                    time_s = 0;
                 }
-                time_z = int.Parse(reg_time_z);
+                time_s = int.Parse(reg_time_s);
             }
             catch (Exception e)
             {
@@ -307,7 +307,7 @@ namespace file_touroku
                 // back to ffprobe.
                 this._Form1.Invoke(new del_mes(_Form1.mes1_kansu), e.Message + e.StackTrace, 2);
             }
-            return time_x + time_y + time_z;
+            return time_h + time_m + time_s;
         }
 
         public string GetDetailsOf_time_get(string path)
@@ -781,22 +781,22 @@ namespace file_touroku
             reg_chu_st_class _reg_chu_st_class = new reg_chu_st_class(_Form1);
             // The fraction is cut off, not rounded. For example, "duration=125.960000" becomes
             // "125.960000" and then "125".
-            string touroku_day = _reg_chu_st_class.reg_chu_kan_st(StandardOutput_str, @"duration=([0-9\.]+)");
-            touroku_day = Regex.Replace(touroku_day, @"\.[0-9]+", "");
+            string full_sec_str = _reg_chu_st_class.reg_chu_kan_st(StandardOutput_str, @"duration=([0-9\.]+)");
+            full_sec_str = Regex.Replace(full_sec_str, @"\.[0-9]+", "");
 
-            int touroku_day_int = 0;
+            int full_sec = 0;
             try
             {
                 // A missing or unparseable duration leaves 0, which table_insert reports as a
                 // failure to get the running time.
-                touroku_day_int = int.Parse(touroku_day);
+                full_sec = int.Parse(full_sec_str);
             }
             catch (Exception e)
             {
                 this._Form1.Invoke(new del_mes(_Form1.mes1_kansu), e.Message, 2);
             }
 
-            return touroku_day_int;
+            return full_sec;
         }
 
         /// <summary>
@@ -898,7 +898,7 @@ namespace file_touroku
                         if (i < max - 5 && b2 == 0x26 && b3 == 0x40 && b4 == 0x1B && bytes[i + 4] == 0x24 && bytes[i + 5] == 0x42)
                         {
                             //ESC @ ESC $ B
-                            return (System.Text.UnicodeEncoding.GetEncoding(50220)); //, "ISO-2022-JP"; //JIS 復帰
+                            return (Encoding.GetEncoding(50220)); //, "ISO-2022-JP"; //JIS 復帰
                         }
                     }
                 }
@@ -1118,7 +1118,7 @@ namespace file_touroku
 
             this._Form1.Invoke(new del_mes(_Form1.mes1_kansu), "動画から画像を切り出してハッシュを取得します。", 2);
 
-            int moz = 0;
+            int sec_count = 0;
             // check_sec holds each running time once, in first-seen order.
             foreach (int sec in check_sec)
             {
@@ -1126,14 +1126,14 @@ namespace file_touroku
                 {
                     return;
                 }
-                moz++;
+                sec_count++;
 
                 if (_Form1.checkBox3.Checked == true)
                 {
-                    if (moz <= check_sec.Count())
+                    if (sec_count <= check_sec.Count())
                     {
-                        this._Form1.Invoke(new progDelegate(_Form1.prog), moz, 3);
-                        this._Form1.Invoke(new del_mes(_Form1.mes1_kansu), moz.ToString(), 5);
+                        this._Form1.Invoke(new progDelegate(_Form1.prog), sec_count, 3);
+                        this._Form1.Invoke(new del_mes(_Form1.mes1_kansu), sec_count.ToString(), 5);
                     }
                 }
 
@@ -1235,13 +1235,13 @@ namespace file_touroku
                                 last = System.IO.File.GetLastWriteTime(path);
                             }
                             FileInfo fi = new FileInfo(path);
-                            long size_sum = fi.Length;
+                            long file_size = fi.Length;
 
                             newfileListRow["path"] = path;
                             newfileListRow["hash"] = hash_ulong;
                             newfileListRow["date"] = last;
                             newfileListRow["frame"] = sec;
-                            newfileListRow["size"] = size_sum;
+                            newfileListRow["size"] = file_size;
                             newfileListRow["width"] = width;
                             newfileListRow["width_view"] = width_view;
                         }
@@ -1952,10 +1952,10 @@ namespace file_touroku
                             break;
                         }
 
-                        string kenzyou_str = foundedPath_cmd.Trim();
-                        if (File.Exists(kenzyou_str) == true)
+                        string trim_path = foundedPath_cmd.Trim();
+                        if (File.Exists(trim_path) == true)
                         {
-                            files_Arraylists.Add(kenzyou_str);
+                            files_Arraylists.Add(trim_path);
                         }
                     }
                 }
